@@ -1,0 +1,9 @@
+namespace YPlugins.Common
+{
+	public enum AdUnitNetwork
+	{
+		Admob,
+		Facebook,
+		UnityAds
+	}
+}

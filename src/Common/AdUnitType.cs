@@ -1,0 +1,10 @@
+namespace YPlugins.Common
+{
+	public enum AdUnitType
+	{
+		Banner,
+		Interstitial,
+		Reward,
+		Native
+	}
+}
