@@ -39,7 +39,7 @@ public static class Example
         Set(new GameObject("AdUnitData").AddComponent<AdUnitDataGame>(),
             "m_admobBannerLow", "admob-banner-1", "m_admobBannerMedium", "admob-banner-2", "m_admobBannerHigh", "admob-banner-3",
             "m_admobInterstitialLow", "admob-inter-1", "m_admobReward", "admob-reward", "m_facebookBannerLow", "fb-banner-1",
-            "m_unityIdAdsStore", "1234567", "m_storeIdentifier", "com.example.salon", "_urlSite", "https://example.com");
+            "m_unityIdAdsStore", "1234567", "m_storeIdentifier", "com.example.salon");
         if (scene == "game")
         {
             BuildGame();
