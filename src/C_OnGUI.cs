@@ -31,29 +31,29 @@ namespace YPlugins
 
 		private void OnGUI()
 		{
-			GUI.Button(new Rect(0f, (float)this.m_height, (float)this.m_width, (float)this.m_height), "Rate");
-			GUI.Button(new Rect(0f, (float)(this.m_height * 2), (float)this.m_width, (float)this.m_height), "Site");
-			GUI.Button(new Rect(0f, (float)(this.m_height * 3), (float)this.m_width, (float)this.m_height), "MoreGames");
-			if (GUI.Button(new Rect(0f, (float)(this.m_height * 4), (float)this.m_width, (float)this.m_height), "Toast"))
+			GUI.Button(new Rect(0f, this.m_height, this.m_width, this.m_height), "Rate");
+			GUI.Button(new Rect(0f, this.m_height * 2, this.m_width, this.m_height), "Site");
+			GUI.Button(new Rect(0f, this.m_height * 3, this.m_width, this.m_height), "MoreGames");
+			if (GUI.Button(new Rect(0f, this.m_height * 4, this.m_width, this.m_height), "Toast"))
 			{
 				YManager.ToastShow(1, "Toast test");
 			}
-			if (GUI.Button(new Rect((float)this.m_width, (float)this.m_height, (float)this.m_width, (float)this.m_height), "b_Show"))
+			if (GUI.Button(new Rect(this.m_width, this.m_height, this.m_width, this.m_height), "b_Show"))
 			{
 				YManager.BannerShow();
 			}
-			if (GUI.Button(new Rect((float)this.m_width, (float)(this.m_height * 2), (float)this.m_width, (float)this.m_height), "b_Hide"))
+			if (GUI.Button(new Rect(this.m_width, this.m_height * 2, this.m_width, this.m_height), "b_Hide"))
 			{
 				YManager.BannerHide();
 			}
-			if (GUI.Button(new Rect((float)this.m_width, (float)(this.m_height * 3), (float)this.m_width, (float)this.m_height), "setBg"))
+			if (GUI.Button(new Rect(this.m_width, this.m_height * 3, this.m_width, this.m_height), "setBg"))
 			{
 				// The toggle state lives only here; each press flips it and sends the new value,
 				// so it starts hidden (false) on the first press.
 				this.m_isBannerBackgraund = !this.m_isBannerBackgraund;
 				YManager.BannerSetBackground(this.m_isBannerBackgraund);
 			}
-			if (GUI.Button(new Rect((float)this.m_width, (float)(this.m_height * 4), (float)this.m_width, (float)this.m_height), "SetBgColor"))
+			if (GUI.Button(new Rect(this.m_width, this.m_height * 4, this.m_width, this.m_height), "SetBgColor"))
 			{
 				// Range with int bounds excludes the upper bound, so num is 0 to 4 and the else
 				// branch gives yellow for 4.
@@ -81,18 +81,18 @@ namespace YPlugins
 				}
 				YManager.BannerSetBackgroundColor(bannerBackgroundColor);
 			}
-			if (GUI.Button(new Rect((float)this.m_width, (float)(this.m_height * 5), (float)this.m_width, (float)this.m_height), "Gravity"))
+			if (GUI.Button(new Rect(this.m_width, this.m_height * 5, this.m_width, this.m_height), "Gravity"))
 			{
 				// Int Range(0, 7) yields 0 to 6; the cast assumes BannerGravity has at least seven
 				// values in that order.
 				YManager.BannerSetGravity((YManager.BannerGravity)UnityEngine.Random.Range(0, 7));
 			}
-			GUI.Button(new Rect((float)(this.m_width * 2), (float)this.m_height, (float)this.m_width, (float)this.m_height), "i_Show");
-			GUI.Button(new Rect((float)(this.m_width * 3), (float)this.m_height, (float)this.m_width, (float)this.m_height), "r_Show");
-			GUI.Button(new Rect((float)(this.m_width * 5), 0f, (float)this.m_width, (float)this.m_height), "popups_1");
-			GUI.Button(new Rect((float)(this.m_width * 5), (float)this.m_height, (float)this.m_width, (float)this.m_height), "popups_2");
-			GUI.Button(new Rect((float)(this.m_width * 5), (float)(this.m_height * 2), (float)this.m_width, (float)this.m_height), "popups_3");
-			if (GUI.Button(new Rect((float)(this.m_width * 5), (float)(this.m_height * 3), (float)this.m_width, (float)this.m_height), "popups _tryA"))
+			GUI.Button(new Rect(this.m_width * 2, this.m_height, this.m_width, this.m_height), "i_Show");
+			GUI.Button(new Rect(this.m_width * 3, this.m_height, this.m_width, this.m_height), "r_Show");
+			GUI.Button(new Rect(this.m_width * 5, 0f, this.m_width, this.m_height), "popups_1");
+			GUI.Button(new Rect(this.m_width * 5, this.m_height, this.m_width, this.m_height), "popups_2");
+			GUI.Button(new Rect(this.m_width * 5, this.m_height * 2, this.m_width, this.m_height), "popups_3");
+			if (GUI.Button(new Rect(this.m_width * 5, this.m_height * 3, this.m_width, this.m_height), "popups _tryA"))
 			{
 				YManager.AppTryExit();
 			}
