@@ -13,12 +13,12 @@ namespace YPlugins.Common
 		/// Turns a 0..1 channel into two hex digits; 0.5 becomes 127.5, truncated to 127, giving
 		/// "7F".
 		/// </summary>
-		private static string toHEX(float x)
+		private static string toHEX(float _channel)
 		{
-			string text = "0123456789ABCDEF";
-			x *= 255f;
+			string hexDigits = "0123456789ABCDEF";
+			_channel *= 255f;
 			// The byte cast truncates, so values outside 0..1 do not clamp before the lookup.
-			return text[(int)((byte)x) / 16].ToString() + text[(int)((byte)x) % 16];
+			return hexDigits[(byte)_channel / 16].ToString() + hexDigits[(byte)_channel % 16];
 		}
 	}
 }
