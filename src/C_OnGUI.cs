@@ -55,23 +55,23 @@ namespace YPlugins
 			}
 			if (GUI.Button(new Rect(this.m_width, this.m_height * 4, this.m_width, this.m_height), "SetBgColor"))
 			{
-				// Range with int bounds excludes the upper bound, so num is 0 to 4 and the else
+				// Range with int bounds excludes the upper bound, so colorIndex is 0 to 4 and the else
 				// branch gives yellow for 4.
-				int num = UnityEngine.Random.Range(0, 5);
+				int colorIndex = UnityEngine.Random.Range(0, 5);
 				Color bannerBackgroundColor;
-				if (num == 0)
+				if (colorIndex == 0)
 				{
 					bannerBackgroundColor = Color.red;
 				}
-				else if (num == 1)
+				else if (colorIndex == 1)
 				{
 					bannerBackgroundColor = Color.green;
 				}
-				else if (num == 2)
+				else if (colorIndex == 2)
 				{
 					bannerBackgroundColor = Color.blue;
 				}
-				else if (num == 3)
+				else if (colorIndex == 3)
 				{
 					bannerBackgroundColor = Color.gray;
 				}
